@@ -1,3 +1,4 @@
+using System.IO;
 using Soltavex.Model;
 using NHibernate;
 using NHibernate.Cache;
@@ -18,9 +19,7 @@ namespace Soltavex.Model
 
         public BllFactory(string appDir)
         {
-            // Joins with a backslash, so appDir must not end with one and the path assumes Windows
-            // separators.
-            string configFileName = appDir + @"\nhibernate.config";
+            string configFileName = Path.Combine(appDir, "nhibernate.config");
 
             // Logging is configured first so NHibernate's own logging during setup is captured.
             log4net.Config.XmlConfigurator.Configure();
@@ -42,7 +41,7 @@ namespace Soltavex.Model
 
         public BllFactory(string appDir, string cfgFileName)
         {
-            string configFileName = appDir + @"\" + cfgFileName;
+            string configFileName = Path.Combine(appDir, cfgFileName);
 
             log4net.Config.XmlConfigurator.Configure();
 
